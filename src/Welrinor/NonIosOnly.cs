@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Welrinor {
+	/// <summary>
+	/// Marker component with no behaviour of its own.
+	/// </summary>
+	public class NonIosOnly : MonoBehaviour {
+	}
+}
