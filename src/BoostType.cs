@@ -1,0 +1,5 @@
+public enum BoostType
+{
+    BOMB,
+    EXTRA_BALLS
+}

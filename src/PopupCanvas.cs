@@ -1,0 +1,6 @@
+using Welrinor;
+
+public class PopupCanvas : WelrinorSingletonSafe<PopupCanvas>
+{
+    public TweenMe mogasLeaderboardPlane;
+}

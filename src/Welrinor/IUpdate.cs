@@ -1,0 +1,5 @@
+namespace Welrinor {
+	public interface IUpdate {
+		void WelrinorUpdate();
+	}
+}

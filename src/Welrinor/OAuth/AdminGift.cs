@@ -1,0 +1,6 @@
+namespace Welrinor.OAuth {
+	public class AdminGift {
+		public string Id;
+		public int AwardCoins;
+	}
+}
