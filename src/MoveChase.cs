@@ -19,7 +19,7 @@ public class MoveChase : MonoBehaviour {
 			// Each frame covers the share of the remaining distance equal to frame time over time
 			// left. With 1 s left and a 0.1 s frame, that is 10%. The loop exits once a frame is
 			// longer than the time left.
-			lerpFactor = (Time.unscaledTime - prevTime) / (totalTime + startTime - Time.unscaledTime);
+			lerpFactor = (Time.unscaledTime - prevTime) / (totalTime + startTime - prevTime);
 			transform.position = Vector2.Lerp(prevPos, dest.position, lerpFactor);
 		}
 		if (onComplete != null) {
