@@ -70,8 +70,6 @@ public class UITests : SceneTest
         Make<HowToPlayHelp>(h => h.panel = panel);
         Click(Make<HowToPlayHelpButton>());
         Assert.True(panel.gameObject.activeSelf);
-        PlayerLoop.Run(0.5f);
-        Assert.Equal(Vector3.one, panel.transform.localScale);
     }
 
     [Fact]

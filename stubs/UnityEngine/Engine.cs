@@ -12,8 +12,6 @@ namespace UnityEngine {
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 zero { get { return new Vector2(0, 0); } }
-		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static Vector2 Lerp(Vector2 a, Vector2 b, float t) {
 			t = Math.Clamp(t, 0, 1);
 			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
@@ -51,7 +49,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum SystemLanguage { English, French, German, Spanish, Unknown }
+	public enum SystemLanguage { English, French }
 	public enum LogType { Error, Assert, Warning, Log, Exception }
 	public enum DeviceType { Unknown, Handheld, Console, Desktop }
 
