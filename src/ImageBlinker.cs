@@ -6,7 +6,7 @@ using UnityEngine.UI;
  **/
 public class ImageBlinker : WelrinorImage, Welrinor.IUpdate {
 	
-	public float blinkTime = 0.5f;
+	public float blinkTime = BLINK_TIME;
 	public Sprite[] images;
 
 	private const float BLINK_TIME = 0.5f;
