@@ -16,10 +16,10 @@ public abstract class AIPlayer {
     public abstract IEnumerator Work(SessionInfo session);
 
     public static AIPlayer Create(SessionInfo session) {
-        var type = players.FirstOrDefault(p => p.IsSuitableFor(session));
-        if (type == null) return null;
+        var prototype = players.FirstOrDefault(p => p.IsSuitableFor(session));
+        if (prototype == null) return null;
         // Prototypes only answer suitability; a new instance is returned so each session gets its
         // own state.
-        return (AIPlayer)Activator.CreateInstance(type.GetType());
+        return (AIPlayer)Activator.CreateInstance(prototype.GetType());
     }
 }
