@@ -192,7 +192,7 @@ namespace ValbeNex
 				Log ("system_info",
 					new Parameter ("width", Screen.width),
 					new Parameter ("height", Screen.height),
-					new Parameter ("aspect_ratio", (double)Screen.height / (double)Screen.width),
+					new Parameter ("aspect_ratio", (double)Screen.height / Screen.width),
 					new Parameter ("system_language", Application.systemLanguage.ToString ()),
 					new Parameter ("operating_system", SystemInfo.operatingSystem),
 					new Parameter ("device_model", SystemInfo.deviceModel),
